@@ -1,0 +1,15 @@
+using UnityEngine;
+
+namespace Types {
+	class Direction {
+		public Direction() {
+
+		}
+
+		public virtual Vector3 ToGlobalVector(Chanter frameOfReference) {
+			return new Vector3();
+		}
+	}
+
+
+}
