@@ -62,6 +62,7 @@ public class GameTests
 	public void ParsingBuildsTheTreeAndRefusesBadChants()
 	{
 		Assert.Equal("action pof(chanters oderim, direction sio(chanters umolitet(chanters kloka)))", Tree(MagicParser.ParseSong("pof oderim sio umolitet kloka")));
+		Assert.Equal("action hup(chanters ema)", Tree(MagicParser.ParseSong(" hup  ema ")));
 		Exception missing = Assert.Throws<Exception>(() => MagicParser.Chant("pof ois ema", player.GetComponent<Chanter>()));
 		Assert.Equal("Required argument not found: chanters", missing.Message);
 		Assert.Throws<KeyNotFoundException>(() => MagicParser.Chant("pof blorp", player.GetComponent<Chanter>()));
@@ -107,11 +108,17 @@ public class GameTests
 		Chant("pof molitet ois ema", player);
 		AssertNear(new Vector3(0, 0, -15), Program.Velocity(Find("Near Cube")));
 
-		Chant("pof umolitet aua ois ema", player);
-		Vector3 approximately = Program.Velocity(Find("Middle Cube"));
-		Assert.Equal(15f, approximately.magnitude, 2);
-		Assert.True(approximately.x > 10 && approximately.y >= 0 && approximately.z >= 0, approximately.ToString());
-		Assert.NotEqual(new Vector3(15, 0, 0), approximately);
+		// Roughly towards me: scattered to either side of (15, 0, 0).
+		Rigidbody middle = Find("Middle Cube").GetComponent<Rigidbody>();
+		List<Vector3> pushes = new List<Vector3>();
+		for (int i = 0; i < 20; i++) {
+			middle.velocity = Vector3.zero;
+			Chant("pof umolitet aua ois ema", player);
+			pushes.Add(middle.velocity);
+		}
+		Assert.All(pushes, v => Assert.True(Math.Abs(v.magnitude - 15) < 0.01f && v.x > 10, v.ToString()));
+		Assert.Contains(pushes, v => v.y < 0);
+		Assert.Contains(pushes, v => v.z < 0);
 	}
 
 	// The player is turned: x to (0, 0, -1), y to (1, 0, 0), z to (0, -1, 0).
@@ -142,7 +149,7 @@ public class GameTests
 	{
 		Type(ConsoleKey.Enter, "hup molit", ConsoleKey.Enter);
 		Assert.Equal("Near Cube, Middle Cube", Moved());
-		Type(ConsoleKey.UpArrow, ConsoleKey.Enter);
+		Type(ConsoleKey.Enter, ConsoleKey.UpArrow, ConsoleKey.Enter);
 		AssertNear(new Vector3(0, 30, 0), Program.Velocity(Find("Middle Cube")));
 	}
 
@@ -150,6 +157,11 @@ public class GameTests
 	public void CastWordsAreSpokenInTurn()
 	{
 		Type(ConsoleKey.Enter, "hup ema", ConsoleKey.Enter);
+		Assert.Equal("hup", player.GetComponent<AudioSource>().clip.name);
+		Engine.Frame(KeyCode.None, '\0');
+		Assert.Equal("ema", player.GetComponent<AudioSource>().clip.name);
+
+		Type(ConsoleKey.Enter, "hup  ema ", ConsoleKey.Enter);
 		Assert.Equal("hup", player.GetComponent<AudioSource>().clip.name);
 		Engine.Frame(KeyCode.None, '\0');
 		Assert.Equal("ema", player.GetComponent<AudioSource>().clip.name);

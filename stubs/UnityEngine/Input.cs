@@ -22,6 +22,12 @@ namespace UnityEngine
 			return key.ToString().ToLower() == name;
 		}
 
+		// No key is down for the rest of this frame.
+		public static void ResetInputAxes()
+		{
+			key = KeyCode.None;
+		}
+
 		// No mouse here.
 		public static bool GetMouseButtonDown(int button)
 		{

@@ -74,6 +74,17 @@ namespace UnityEngine
 		static System.Random generator = new System.Random();
 
 		public static float value { get { return (float)generator.NextDouble(); } }
+
+		public static Vector3 insideUnitSphere
+		{
+			get {
+				Vector3 point;
+				do {
+					point = new Vector3(value * 2 - 1, value * 2 - 1, value * 2 - 1);
+				} while (point.magnitude > 1);
+				return point;
+			}
+		}
 	}
 
 	public static class Time

@@ -116,7 +116,7 @@ public class MagicParser
 
 	public static Token ParseSong(String song)
 	{
-		String[] words = song.Split(' ');
+		String[] words = song.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		Stack<Token> stack = new Stack<Token>();
 
 		for (int i = words.Length - 1; i >= 0; i--) {

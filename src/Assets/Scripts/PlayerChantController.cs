@@ -81,6 +81,7 @@ public class PlayerChantController : MonoBehaviour
 			if (Event.current.type == EventType.KeyDown && Event.current.character == '\n')
 			{
 				typing = false;
+				Input.ResetInputAxes();
 				lastSong = song;
 				Sing(song);
 				QueueChant(song);
@@ -91,7 +92,7 @@ public class PlayerChantController : MonoBehaviour
 
 	void QueueChant(string chant) 
 	{
-		string[] words = chant.Split(' ');
+		string[] words = chant.Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
 		foreach (string word in words) {
 			PlayWordSound(word);
 		}

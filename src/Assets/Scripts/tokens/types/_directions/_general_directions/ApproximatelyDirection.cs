@@ -16,7 +16,7 @@ namespace Tokens {
 			DirectionToken directionToken = arguments[0] as DirectionToken;
 			Vector3 v = directionToken.GetRelativeVector(context, fOR);
 			
-			return (v + new Vector3(Random.value, Random.value, Random.value) * 0.5f).normalized;
+			return (v + Random.insideUnitSphere * 0.5f).normalized;
 		}
 		
 	}
