@@ -1,10 +1,10 @@
 using UnityEngine;
 
 namespace Tokens {
-	internal class YGlobalToken : ChanterToken {
+	internal class ZGlobalToken : ChanterToken {
 		public const string signature = "(chanters) mormhaei";
 
-		public YGlobalToken() {
+		public ZGlobalToken() {
 
 		}
 
