@@ -42,7 +42,7 @@ public class MagicParser
 	{
 		String[] split = definition.Split(' ');
 		// Trim out parentheses
-		String args = split[0].Trim("()".ToCharArray());
+		String returnType = split[0].Trim("()".ToCharArray());
 		String name = split[1];
 
 		List<Argument> parsedArguments = new List<Argument>();
@@ -61,7 +61,7 @@ public class MagicParser
 			}
 		}
 
-		return new Word(name, args, parsedArguments.ToArray(), tokenClass);
+		return new Word(name, returnType, parsedArguments.ToArray(), tokenClass);
 	}
 
 	static Token[] PopArguments(Argument[] args, Stack<Token> stack)

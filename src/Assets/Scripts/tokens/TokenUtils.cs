@@ -16,17 +16,17 @@ namespace Tokens {
 			}
 
 			Rigidbody rbody = chanter.GetComponent<Rigidbody>();
-			Vector3 pos = direction * force;
+			Vector3 impulse = direction * force;
 
 			if (rbody != null) {
 				Vector3 offsetFromCenter = new Vector3(Random.value, Random.value, Random.value) * chanter.transform.lossyScale.magnitude * 0.1f;
 				
-				rbody.AddForceAtPosition(pos, chanter.transform.position + offsetFromCenter, ForceMode.Impulse);
+				rbody.AddForceAtPosition(impulse, chanter.transform.position + offsetFromCenter, ForceMode.Impulse);
 				
 			} else {
 				CharacterMotor motor = chanter.GetComponent<CharacterMotor>();
 				if (motor != null) {
-					motor.impulse += new Vector3(pos.x, pos.y, pos.z);
+					motor.impulse += new Vector3(impulse.x, impulse.y, impulse.z);
 				}
 			}
 		}
