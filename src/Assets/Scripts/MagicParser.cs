@@ -80,7 +80,7 @@ public class MagicParser
 						continue;
 					}
 				}
-			} catch (System.InvalidOperationException e) {
+			} catch (System.InvalidOperationException) {
 				// The stack is empty, so dummy out the rest of the arguments
 			}
 		}
@@ -132,9 +132,7 @@ public class MagicParser
 			stack.Push(newToken);
 		}
 
-		Token token = stack.Pop();
-
-		return token;
+		return stack.Pop();
 	}
 
 	public static void Chant(string song, Chanter chanter) 

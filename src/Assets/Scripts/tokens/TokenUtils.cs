@@ -26,7 +26,7 @@ namespace Tokens {
 			} else {
 				CharacterMotor motor = chanter.GetComponent<CharacterMotor>();
 				if (motor != null) {
-					motor.impulse += new Vector3(impulse.x, impulse.y, impulse.z);
+					motor.impulse += impulse;
 				}
 			}
 		}
