@@ -95,7 +95,7 @@ namespace UnityEngine
 
 		// No object has a parent here.
 		public Vector3 lossyScale { get { return localScale; } }
-		public Vector3 forward { get { return rotation * new Vector3(0, 0, 1); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
 		public Vector3 TransformPoint(Vector3 point)
 		{

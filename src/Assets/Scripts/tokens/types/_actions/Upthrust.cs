@@ -16,7 +16,7 @@ namespace Tokens
 			Chanter[] targets = chanterToken.GetChanters(context);
 
 			foreach(Chanter target in targets) {
-				Utils.PuntChanter(target, new Vector3(0, 1, 0), 15f);
+				Utils.PuntChanter(target, Vector3.up, 15f);
 			}
 		}
 	}

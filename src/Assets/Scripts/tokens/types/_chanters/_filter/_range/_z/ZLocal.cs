@@ -10,7 +10,7 @@ namespace Tokens {
 
 		public override Vector3 GetPosition(ChantContext context, Chanter fOR)
 		{
-			return fOR.transform.TransformPoint(new Vector3(0, 0, 1));
+			return fOR.transform.TransformPoint(Vector3.forward);
 		}
 
 	}
