@@ -59,7 +59,7 @@ public class PlayerChantController : MonoBehaviour
 
 	void Sing(string song)
 	{
-		MagicParser.Chant(this.song, GetChanter());
+		MagicParser.Chant(song, GetChanter());
 	}
 
 	void OnGUI() {
